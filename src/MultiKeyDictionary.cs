@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+
+public class MultiKeyDictionary<T1, T2, T3> : Dictionary<T1, Dictionary<T2, T3>>
+{
+    /// <summary>
+    /// Reading a missing key adds an empty inner dictionary, so this never returns null.
+    /// </summary>
+    public new Dictionary<T2, T3> this[T1 key]
+    {
+        get
+        {
+            if (!this.ContainsKey(key))
+            {
+                this.Add(key, new Dictionary<T2, T3>());
+            }
+
+            Dictionary<T2, T3> result;
+            this.TryGetValue(key, out result);
+            return result;
+        }
+    }
+
+    /// <summary>
+    /// Checks both keys without adding entries.
+    /// </summary>
+    public bool ContainsKey(T1 key1, T2 key2)
+    {
+        Dictionary<T2, T3> dict;
+        this.TryGetValue(key1, out dict);
+
+        if (dict == null)
+        {
+            return false;
+        }
+
+        return dict.ContainsKey(key2);
+    }
+}

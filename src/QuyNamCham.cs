@@ -1,0 +1,66 @@
+using UnityEngine;
+
+public class QuyNamCham : MonoBehaviour
+{
+    GameObject tipQuyNamCham;
+    public bool move;
+    private float delay;
+    private float delay2;
+    private float r;
+    // Use this for initialization
+    void Start()
+    {
+        if (!PlayerPrefs.HasKey("tipQuyNamCham"))
+        {
+            // The hint is spawned only the first time ever; the saved key keeps it from appearing
+            // again on later runs.
+            tipQuyNamCham = (GameObject)Instantiate(Resources.Load("tipQuyNamCham"), transform.position - new Vector3(1, -0.7f, 0), Quaternion.identity);
+            PlayerPrefs.SetInt("tipQuyNamCham", 1);
+        }
+        move = true;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (TimeScript.paused)
+            return;
+        if (!move)
+            return;
+        delay -= Time.deltaTime;
+        delay2 -= Time.deltaTime;
+        if (delay2 <= 0)
+        {
+            // A positive roll (about half the time, every 4 seconds) turns the character around,
+            // but only when it currently faces right.
+            if (Random.Range(-50, 51) > 0 && transform.rotation == Quaternion.Euler(new Vector3(0, 0, 0)))
+            {
+                transform.rotation = Quaternion.Euler(new Vector3(0, 180, 0));
+            }
+            delay2 = 4;
+        }
+        if (delay <= 0)
+        {
+            r = Random.Range(-1.1f, 1.1f);
+            delay = 1;
+        }
+        // Outside the band from -1.5 to 0.4 the vertical drift flips sign each frame until the
+        // character is back inside.
+        if (transform.position.y > 0.4f || transform.position.y <= -1.5f)
+        {
+            r = r * -1;
+        }
+        // Translate works in local space, so the 180 degree turn on Y makes the same vector move
+        // it left.
+        transform.Translate(new Vector3(1, r, 0) * 0.4f * Time.deltaTime);
+
+        if (transform.position.x <= -4)
+        {
+            transform.rotation = Quaternion.Euler(new Vector3(0, 0, 0));
+        }
+        if (transform.position.x >= 4)
+        {
+            transform.rotation = Quaternion.Euler(new Vector3(0, 180, 0));
+        }
+    }
+}

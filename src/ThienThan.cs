@@ -1,0 +1,70 @@
+using UnityEngine;
+
+public class ThienThan : MonoBehaviour
+{
+    /// <summary>
+    /// Static, so every angel shares one flag and the last Start resets it for all.
+    /// </summary>
+    public static bool move;
+    private float delay;
+    private float delay2;
+    private float r;
+    public static bool heart;
+    // Use this for initialization
+    void Start()
+    {
+        move = true;
+        heart = false;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if(TimeScript.paused)
+            return;
+        if (!move)
+            return;
+        delay -= Time.deltaTime;
+        delay2 -= Time.deltaTime;
+        if (delay2 <= 0)
+        {
+            if (Random.Range(-50, 51) > 0 && transform.rotation == Quaternion.Euler(new Vector3(0, 0, 0)))
+            {
+                transform.rotation = Quaternion.Euler(new Vector3(0, 180, 0));
+            }
+            delay2 = 3;
+        }
+        if (delay <= 0)
+        {
+            r = Random.Range(-1.1f, 1.1f);
+            delay = 1;
+        }
+        // The vertical band is only 1.97 to 2.2, so the drift flips often and the motion stays
+        // close to level.
+        if (transform.position.y > 2.2f || transform.position.y <= 1.97f)
+        {
+            r = r * -1;
+        }
+        // The factor is negative, so the angel moves opposite to the helper for the same facing;
+        // the x limits below turn it round at plus or minus 1.24.
+        transform.Translate(new Vector3(1, r, 0) * -0.4f * Time.deltaTime);
+        if (transform.position.x <= -1.24f)
+        {
+            transform.rotation = Quaternion.Euler(new Vector3(0, 180, 0));
+        }
+        if (transform.position.x >= 1.24f)
+        {
+            transform.rotation = Quaternion.Euler(new Vector3(0, 0, 0));
+        }
+    }
+    void OnTriggerEnter2D(Collider2D other)
+    {
+        // Matches the default name Unity gives a spawned "angelItem" prefab; renaming the prefab
+        // breaks pickup.
+        if (other.name.Equals("angelItem(Clone)"))
+        {
+            heart = true;
+            Destroy(other.gameObject);
+        }
+    }
+}
