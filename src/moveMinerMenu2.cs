@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class moveMinerMenu2 : MonoBehaviour {
+
+	public static bool isDown;
+}

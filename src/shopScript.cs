@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class shopScript : MonoBehaviour {
+
+	// True while the handbook panel is open.
+	public static bool handbook;
+}

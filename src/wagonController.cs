@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class wagonController : MonoBehaviour {
+
+	public static bool isDragUp, isDragDown;
+}
