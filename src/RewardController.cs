@@ -137,7 +137,7 @@ public class RewardController : MonoBehaviour {
                 MenuController.setKimCuong(11);
                 Destroy(gameObject);
                 break;
-            case "rescue sun":
+            case "gold claw":
                 if (PlayerPrefs.GetInt("LevelHighest") < 60)
                 {
                     return;
@@ -146,7 +146,7 @@ public class RewardController : MonoBehaviour {
                 MenuController.setKimCuong(14);
                 Destroy(gameObject);
                 break;
-            case "gold claw":
+            case "sapphire claw":
                 if (PlayerPrefs.GetInt("LevelHighest") < 80)
                 {
                     return;
@@ -155,7 +155,7 @@ public class RewardController : MonoBehaviour {
                 MenuController.setKimCuong(17);
                 Destroy(gameObject);
                 break;
-            case "sdiamond claw":
+            case "diamond claw":
                 if (PlayerPrefs.GetInt("LevelHighest") < 100)
                 {
                     return;
