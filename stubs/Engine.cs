@@ -34,7 +34,7 @@ namespace UnityEngine
             nextKeys.Clear();
             nextClick = null;
             drawn.Clear();
-            quit = levelPending = false;
+            quit = levelPending = inFrame = false;
             PlayerPrefs.DeleteAll();
             Application.Reset();
         }
