@@ -44,9 +44,9 @@ public class QuyNamCham : MonoBehaviour
             r = Random.Range(-1.1f, 1.1f);
             delay = 1;
         }
-        // Outside the band from -1.5 to 0.4 the vertical drift flips sign each frame until the
+        // Outside the band from -1.5 to 0.4 the vertical drift is turned back towards it until the
         // character is back inside.
-        if (transform.position.y > 0.4f || transform.position.y <= -1.5f)
+        if ((transform.position.y > 0.4f && r > 0) || (transform.position.y <= -1.5f && r < 0))
         {
             r = r * -1;
         }

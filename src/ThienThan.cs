@@ -39,9 +39,9 @@ public class ThienThan : MonoBehaviour
             r = Random.Range(-1.1f, 1.1f);
             delay = 1;
         }
-        // The vertical band is only 1.97 to 2.2, so the drift flips often and the motion stays
-        // close to level.
-        if (transform.position.y > 2.2f || transform.position.y <= 1.97f)
+        // The vertical band is only 1.97 to 2.2; outside it the drift is turned back towards it,
+        // so the motion stays close to level.
+        if ((transform.position.y > 2.2f && r < 0) || (transform.position.y <= 1.97f && r > 0))
         {
             r = r * -1;
         }
