@@ -75,7 +75,7 @@ namespace UnityEngine
                 if (!b.started && Runs(b)) { b.started = true; Call(b, "Start"); }
             foreach (MonoBehaviour b in running)
                 if (b.started && Runs(b)) Call(b, "Update");
-            foreach (Rigidbody2D body in objects.Where(g => g.inScene && g.activeInHierarchy).Select(g => g.rigidbody2D).Where(r => r != null).ToList())
+            foreach (Rigidbody2D body in objects.Where(g => g.live).Select(g => g.rigidbody2D).Where(r => r != null).ToList())
             {
                 body.velocity = new Vector2(body.velocity.x, body.velocity.y - 9.81f * body.gravityScale * frame);
                 body.transform.position += (Vector3)(body.velocity * frame);
@@ -106,13 +106,13 @@ namespace UnityEngine
 
         static List<MonoBehaviour> Running()
         {
-            return objects.Where(g => g.inScene && g.activeInHierarchy)
+            return objects.Where(g => g.live)
                 .SelectMany(g => g.components.OfType<MonoBehaviour>()).Where(b => b.enabled).ToList();
         }
 
         static bool Runs(MonoBehaviour b)
         {
-            return b.enabled && !b.destroyed && b.gameObject.inScene && b.gameObject.activeInHierarchy;
+            return b.enabled && !b.destroyed && b.gameObject.live;
         }
 
         internal static void LoadLevel()
@@ -146,7 +146,7 @@ namespace UnityEngine
         /// <summary>Awake for every component of an active object and its active children.</summary>
         internal static void Awaken(GameObject go)
         {
-            if (!go.inScene || !go.activeInHierarchy) return;
+            if (!go.live) return;
             foreach (Component c in go.components.ToList()) Awake(c);
             foreach (Transform child in go.transform.children.ToList()) Awaken(child.gameObject);
         }

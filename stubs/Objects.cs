@@ -78,6 +78,9 @@ namespace UnityEngine
         /// <summary>In the scene: alive and not part of a prefab (an asset).</summary>
         internal bool inScene { get { return !destroyed && !root.asset; } }
 
+        /// <summary>In the scene and active, with its parents: what runs, collides and can be found.</summary>
+        internal bool live { get { return inScene && activeInHierarchy; } }
+
         internal GameObject root { get { return transform.parent == null ? this : transform.parent.gameObject.root; } }
 
         public Rigidbody2D rigidbody2D { get { return GetComponent<Rigidbody2D>(); } }
@@ -93,7 +96,7 @@ namespace UnityEngine
             Component component = (Component)Activator.CreateInstance(componentType);
             component.gameObject = this;
             components.Add(component);
-            if (inScene && activeInHierarchy) Engine.Awake(component);
+            if (live) Engine.Awake(component);
             return component;
         }
 
@@ -113,12 +116,12 @@ namespace UnityEngine
         /// <summary>The first active object in the scene with that name, or null.</summary>
         public static GameObject Find(string name)
         {
-            return Engine.objects.FirstOrDefault(g => g.name == name && g.inScene && g.activeInHierarchy);
+            return Engine.objects.FirstOrDefault(g => g.name == name && g.live);
         }
 
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {
-            return Engine.objects.Where(g => g.tag == tag && g.inScene && g.activeInHierarchy).ToArray();
+            return Engine.objects.Where(g => g.tag == tag && g.live).ToArray();
         }
     }
 
