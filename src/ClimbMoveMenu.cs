@@ -41,7 +41,7 @@ public class ClimbMoveMenu : MonoBehaviour {
 		// facing; the others rotate 180° about y.
 		if (transform.position.y >=-0.17f&&thangthu==1) {
 			transform.position = GameObject.Find ("dauthang").transform.position;
-			Instantiate ((GameObject)Resources.Load ("prefabs/carrying"),transform.position,Quaternion.Euler (new Vector3 (0, 0, 0)));
+			Instantiate ((GameObject)Resources.Load ("prefabs/carrying"),transform.position,Quaternion.identity);
 			Destroy (this.gameObject);
 		} else if (transform.position.y >= 1.3f && thangthu == 2) {
 			Instantiate ((GameObject)Resources.Load ("prefabs/carrying"), GameObject.Find ("dauthang2").transform.position, Quaternion.Euler (new Vector3 (0, 180, 0)));

@@ -33,7 +33,7 @@ public class Help : MonoBehaviour {
 		} else {
 			transform.localScale += new Vector3(1.5f*Time.deltaTime,1.5f*Time.deltaTime,0);
 			if(transform.localScale.x >=1){
-				transform.localScale = new Vector3(1,1,1);
+				transform.localScale = Vector3.one;
 				// Flips direction now so the panel shrinks once stop is released.
 				zoom=false;
 				MenuController.setting=true;

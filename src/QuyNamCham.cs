@@ -33,7 +33,7 @@ public class QuyNamCham : MonoBehaviour
         {
             // A positive roll (about half the time, every 4 seconds) turns the character around,
             // but only when it currently faces right.
-            if (Random.Range(-50, 51) > 0 && transform.rotation == Quaternion.Euler(new Vector3(0, 0, 0)))
+            if (Random.Range(-50, 51) > 0 && transform.rotation == Quaternion.identity)
             {
                 transform.rotation = Quaternion.Euler(new Vector3(0, 180, 0));
             }
@@ -56,7 +56,7 @@ public class QuyNamCham : MonoBehaviour
 
         if (transform.position.x <= -4)
         {
-            transform.rotation = Quaternion.Euler(new Vector3(0, 0, 0));
+            transform.rotation = Quaternion.identity;
         }
         if (transform.position.x >= 4)
         {

@@ -28,7 +28,7 @@ public class ThienThan : MonoBehaviour
         delay2 -= Time.deltaTime;
         if (delay2 <= 0)
         {
-            if (Random.Range(-50, 51) > 0 && transform.rotation == Quaternion.Euler(new Vector3(0, 0, 0)))
+            if (Random.Range(-50, 51) > 0 && transform.rotation == Quaternion.identity)
             {
                 transform.rotation = Quaternion.Euler(new Vector3(0, 180, 0));
             }
@@ -54,7 +54,7 @@ public class ThienThan : MonoBehaviour
         }
         if (transform.position.x >= 1.24f)
         {
-            transform.rotation = Quaternion.Euler(new Vector3(0, 0, 0));
+            transform.rotation = Quaternion.identity;
         }
     }
     void OnTriggerEnter2D(Collider2D other)

@@ -14,7 +14,7 @@ public class coin : MonoBehaviour {
 	    // The coin rises at 18 units/s until y ≥ 0. It then jitters within 0.05 of the origin for
 	    // 0.4 s.
 	    if(transform.position.y >= 0) {
-            transform.position= new Vector3(0,0,0);
+            transform.position= Vector3.zero;
             if (delay > 0)
             {
                 transform.position = new Vector3(Random.Range(0f, 0.05f),Random.Range(0f,0.05f),0);
