@@ -24,7 +24,6 @@ public class ClimbMoveMenu : MonoBehaviour {
 		}
 		a.Normalize ();
 	}
-	Vector3 temp;
 
 
 	// Update is called once per frame
@@ -41,13 +40,13 @@ public class ClimbMoveMenu : MonoBehaviour {
 		// facing; the others rotate 180° about y.
 		if (transform.position.y >=-0.17f&&thangthu==1) {
 			transform.position = GameObject.Find ("dauthang").transform.position;
-			Instantiate ((GameObject)Resources.Load ("prefabs/carrying"),transform.position,Quaternion.identity);
+			Instantiate (carrying,transform.position,Quaternion.identity);
 			Destroy (this.gameObject);
 		} else if (transform.position.y >= 1.3f && thangthu == 2) {
-			Instantiate ((GameObject)Resources.Load ("prefabs/carrying"), GameObject.Find ("dauthang2").transform.position, Quaternion.Euler (new Vector3 (0, 180, 0)));
+			Instantiate (carrying, GameObject.Find ("dauthang2").transform.position, Quaternion.Euler (new Vector3 (0, 180, 0)));
 			Destroy (this.gameObject);
 		} else if (transform.position.y >= 4) {
-			Instantiate ((GameObject)Resources.Load ("prefabs/carrying"), new Vector3(-4.158f, -1.748f, 0), Quaternion.Euler (new Vector3 (0, 180, 0)));
+			Instantiate (carrying, new Vector3(-4.158f, -1.748f, 0), Quaternion.Euler (new Vector3 (0, 180, 0)));
             moveMinerMenu2.isDown = true;
             Destroy(this.gameObject);
 		}

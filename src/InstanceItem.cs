@@ -87,9 +87,7 @@ public class InstanceItem : MonoBehaviour {
 				// Draws without replacement, so the same type is never picked twice. Example: with
 				// 3 types and 2 picks, two of indices 0 to 2 are chosen.
 				int random = Random.Range(0, t.Count);
-				// The value was stored as a boxed int, so it is turned into a string and parsed
-				// back into the index.
-				itemShow[int.Parse(t[random] + "")] = true;
+				itemShow[(int)t[random]] = true;
 				t.RemoveAt(random);
 			}
 		}

@@ -8,7 +8,7 @@ public class ReporterGUI : MonoBehaviour {
 	Reporter reporter;
 	void Awake()
 	{
-		reporter = (Reporter)gameObject.GetComponent<Reporter>();
+		reporter = gameObject.GetComponent<Reporter>();
 	}
 	void OnGUI()
 	{

@@ -7,7 +7,6 @@ public class Score : MonoBehaviour {
 	public GUIStyle ScoreStyle ;
 	public GUIStyle MoneyStyle;
 	public GUIStyle fontStyle;
-	static float t;
 	public static int score = 1;
 	public static int currentLevel = 0;
 	public static int scoreNew = 1;

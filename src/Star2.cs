@@ -35,7 +35,7 @@ public class Star2 : MonoBehaviour {
         else
         {
             float a = 5 * Time.deltaTime;
-            transform.localScale += new Vector3(a, a, 0); ;
+            transform.localScale += new Vector3(a, a, 0);
             if (transform.localScale.x >= 1)
             {
                 // Twinkles forever: grow, optional pause, shrink to zero, optional pause, repeat.

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public class YesTryAgainQ : MonoBehaviour {
-    GameObject coin;
 	public Sprite Normal;
 	public Sprite Hover;
 	SpriteRenderer render;

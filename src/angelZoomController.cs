@@ -48,7 +48,7 @@ public class angelZoomController : MonoBehaviour {
             if (transform.localScale.x >= 1)
             {
                 zoomInc = false;
-                GameObject obj = (GameObject)Instantiate(Resources.Load("Particles/holyExplosionBase"),
+                Instantiate(Resources.Load("Particles/holyExplosionBase"),
                 new Vector3(transform.position.x, transform.position.y, 10), Quaternion.identity);
             }
         }
