@@ -73,7 +73,7 @@ public class LevelTests : SceneTest
 	{
 		Score.currentLevel = 2;
 		Add<InstanceItem>("spawner");
-		Assert.Single(InstanceItem.temp, i => i != null);
+		Assert.Single(InstanceItem.items, i => i != null);
 		Engine.Reset();
 
 		Score.currentLevel = 20;
@@ -82,9 +82,9 @@ public class LevelTests : SceneTest
 		spawner.AddComponent<Rigidbody2D>().gravityScale = 0;
 		spawner.AddComponent<InstanceItem>();
 		Engine.Step();
-		Assert.Equal(6, InstanceItem.temp.Select(i => i.name).Distinct().Count());
-		Assert.Equal(6, InstanceItem.temp.Select(i => i.transform.position).Distinct().Count());
-		Assert.All(InstanceItem.temp, item =>
+		Assert.Equal(6, InstanceItem.items.Select(i => i.name).Distinct().Count());
+		Assert.Equal(6, InstanceItem.items.Select(i => i.transform.position).Distinct().Count());
+		Assert.All(InstanceItem.items, item =>
 		{
 			int price = PlayerPrefs.GetInt(item.name.Replace("(Clone)", ""));
 			Assert.Same(spawner.transform, item.transform.parent);
