@@ -138,10 +138,10 @@ public class SoundsEffect : MonoBehaviour
         if (!listAudio[10].isPlaying)
             listAudio[10].Play();
     }
-    public void MakeQNCSound(bool ok)
+    public void MakeQNCSound(bool play)
     {
         if (!enable) return;
-        if (ok)
+        if (play)
         {
             if (!listAudio[11].isPlaying)
                 listAudio[11].Play();
@@ -252,7 +252,7 @@ public class SoundsEffect : MonoBehaviour
             listAudio[20].Play();
     }
 
-    public void MakeThienThanBanQuyound(bool play)
+    public void MakeThienThanBanQuySound(bool play)
     {
         if (!enable) return;
         if (play)

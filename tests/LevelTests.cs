@@ -375,7 +375,7 @@ public class LevelTests : SceneTest
 		("MakeTimeUpSound", 5), ("MakeBoomSound", 7), ("MakeOngGiaCuoiSound", 9), ("MakeQuyXoayKeuSound", 10),
 		("MakeQNCSound", 11), ("MakeGapTrungDaSound", 12), ("MakeOngGiaChaySound", 13), ("MakeOngGiaGapTrungDaSound", 14),
 		("MakeQuyAnVangSound", 16), ("MakeWinSound", 17), ("MakeLoseSound", 18), ("MakeClickSound", 19),
-		("MakeNangTienHienHinhSound", 20), ("MakeThienThanBanQuyound", 21), ("MakeAnTromVangBiBanSound", 22),
+		("MakeNangTienHienHinhSound", 20), ("MakeThienThanBanQuySound", 21), ("MakeAnTromVangBiBanSound", 22),
 		("MakeGapHuSound", 23), ("MakeTargetSound", 24), ("MakeNhacNenSound", 0), ("MakeNhacMenuSound", 15),
 	};
 
