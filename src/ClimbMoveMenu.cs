@@ -3,26 +3,26 @@ using UnityEngine;
 public class ClimbMoveMenu : MonoBehaviour {
 	GameObject carrying;
 	int thangthu;
-	Vector3 a;
+	Vector3 direction;
 	float t;
 	/// <summary>
-	/// Starting height picks the ladder top to climb toward. At y ≥ 2.4, a stays zero and thangthu
+	/// Starting height picks the ladder top to climb toward. At y ≥ 2.4, direction stays zero and thangthu
 	/// stays 0.
 	/// </summary>
 	void Awake(){
 		carrying = (GameObject)Resources.Load ("prefabs/carrying");
 		if (transform.position.y <-0.17f) {
-			a = GameObject.Find ("dauthang").transform.position - moveMinerMenu.Instance.gameObject.transform.position;
+			direction = GameObject.Find ("dauthang").transform.position - moveMinerMenu.Instance.gameObject.transform.position;
 			thangthu =1;
 		} else if (transform.position.y < 1.3f) {
-			a = GameObject.Find ("dauthang2").transform.position- moveMinerMenu.Instance.gameObject.transform.position;
+			direction = GameObject.Find ("dauthang2").transform.position- moveMinerMenu.Instance.gameObject.transform.position;
 			thangthu =2;
 		}
 		else if (transform.position.y < 2.4f) {
-			a = GameObject.Find ("dauthang3").transform.position- moveMinerMenu.Instance.gameObject.transform.position;
+			direction = GameObject.Find ("dauthang3").transform.position- moveMinerMenu.Instance.gameObject.transform.position;
 			thangthu =3;
 		}
-		a.Normalize ();
+		direction.Normalize ();
 	}
 
 
@@ -33,7 +33,7 @@ public class ClimbMoveMenu : MonoBehaviour {
 		t += Time.deltaTime;
 		// Motion comes in jumps: every 0.5 s it steps 30·deltaTime, about 0.5 units at 60 fps.
 		if (t >= 0.5f) {
-			transform.Translate (a *30 * Time.deltaTime);
+			transform.Translate (direction *30 * Time.deltaTime);
 			t = 0;
 		}
 		// Reaching a ladder top replaces this climber with a carrying figure. Ladder 1 keeps its

@@ -17,8 +17,8 @@ public class CloseAchievement : MonoBehaviour {
 		// unchanged.
 		if (Input.GetKeyDown(KeyCode.Escape)){
 			MenuController.isArchievement = false;
-			GameObject obj1 = (GameObject)GameObject.Instantiate(addCoinButton, new Vector3(-2.565133f,2.024286f,0), Quaternion.identity);
-			obj1.name = "addCoinButton";
+			GameObject button = (GameObject)GameObject.Instantiate(addCoinButton, new Vector3(-2.565133f,2.024286f,0), Quaternion.identity);
+			button.name = "addCoinButton";
 			Destroy(gameObject.transform.parent.gameObject);
 		}
 	}
@@ -31,8 +31,8 @@ public class CloseAchievement : MonoBehaviour {
 			TimeScript.newAchie = false;
 			MenuController.isArchievement = false;
 			if (Application.loadedLevelName.Equals("Menu")){
-				GameObject obj1 = (GameObject)GameObject.Instantiate(addCoinButton, new Vector3(-2.565133f,2.024286f,0), Quaternion.identity);
-				obj1.name = "addCoinButton";
+				GameObject button = (GameObject)GameObject.Instantiate(addCoinButton, new Vector3(-2.565133f,2.024286f,0), Quaternion.identity);
+				button.name = "addCoinButton";
 			}
 			Destroy(gameObject.transform.parent.gameObject);
 		}

@@ -5,8 +5,8 @@ public class QuyNamCham : MonoBehaviour
     GameObject tipQuyNamCham;
     public bool move;
     private float delay;
-    private float delay2;
-    private float r;
+    private float turnDelay;
+    private float drift;
     // Use this for initialization
     void Start()
     {
@@ -28,8 +28,8 @@ public class QuyNamCham : MonoBehaviour
         if (!move)
             return;
         delay -= Time.deltaTime;
-        delay2 -= Time.deltaTime;
-        if (delay2 <= 0)
+        turnDelay -= Time.deltaTime;
+        if (turnDelay <= 0)
         {
             // A positive roll (about half the time, every 4 seconds) turns the character around,
             // but only when it currently faces right.
@@ -37,22 +37,22 @@ public class QuyNamCham : MonoBehaviour
             {
                 transform.rotation = Quaternion.Euler(new Vector3(0, 180, 0));
             }
-            delay2 = 4;
+            turnDelay = 4;
         }
         if (delay <= 0)
         {
-            r = Random.Range(-1.1f, 1.1f);
+            drift = Random.Range(-1.1f, 1.1f);
             delay = 1;
         }
         // Outside the band from -1.5 to 0.4 the vertical drift is turned back towards it until the
         // character is back inside.
-        if ((transform.position.y > 0.4f && r > 0) || (transform.position.y <= -1.5f && r < 0))
+        if ((transform.position.y > 0.4f && drift > 0) || (transform.position.y <= -1.5f && drift < 0))
         {
-            r = r * -1;
+            drift = drift * -1;
         }
         // Translate works in local space, so the 180 degree turn on Y makes the same vector move
         // it left.
-        transform.Translate(new Vector3(1, r, 0) * 0.4f * Time.deltaTime);
+        transform.Translate(new Vector3(1, drift, 0) * 0.4f * Time.deltaTime);
 
         if (transform.position.x <= -4)
         {

@@ -15,8 +15,8 @@ public class Star : MonoBehaviour
         // removes itself.
         if (!zoom)
         {
-            float a = Time.deltaTime;
-            transform.localScale -= new Vector3(a, a, 0);
+            float step = Time.deltaTime;
+            transform.localScale -= new Vector3(step, step, 0);
             if (transform.localScale.x <= 0)
             {
                 // Resetting the flag has no effect since the object is destroyed right after.
@@ -26,8 +26,8 @@ public class Star : MonoBehaviour
         }
         else
         {
-            float a = 5 * Time.deltaTime;
-            transform.localScale += new Vector3(a, a, 0);
+            float step = 5 * Time.deltaTime;
+            transform.localScale += new Vector3(step, step, 0);
             if (transform.localScale.x >= 1)
             {
                 zoom = false;

@@ -3,7 +3,7 @@ using UnityEngine;
 public class Star2 : MonoBehaviour {
     bool zoom;
     float delay;
-    float t;
+    float angle;
 	// Use this for initialization
 	void Start () {
         zoom = true;	
@@ -12,8 +12,8 @@ public class Star2 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         // Spins at 200 degrees per second regardless of the pause below.
-        t += 200 * Time.deltaTime;
-        transform.rotation = Quaternion.Euler(new Vector3(0, 0, t));
+        angle += 200 * Time.deltaTime;
+        transform.rotation = Quaternion.Euler(new Vector3(0, 0, angle));
         // Scaling pauses while delay is positive; rotation keeps going.
         if (delay > 0)
         {
@@ -22,8 +22,8 @@ public class Star2 : MonoBehaviour {
         }
         if (!zoom)
         {
-            float a = Time.deltaTime;
-            transform.localScale -= new Vector3(a, a, 0);
+            float step = Time.deltaTime;
+            transform.localScale -= new Vector3(step, step, 0);
             if (transform.localScale.x <= 0)
             {
                 zoom = true;
@@ -34,8 +34,8 @@ public class Star2 : MonoBehaviour {
         }
         else
         {
-            float a = 5 * Time.deltaTime;
-            transform.localScale += new Vector3(a, a, 0);
+            float step = 5 * Time.deltaTime;
+            transform.localScale += new Vector3(step, step, 0);
             if (transform.localScale.x >= 1)
             {
                 // Twinkles forever: grow, optional pause, shrink to zero, optional pause, repeat.

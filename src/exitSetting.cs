@@ -26,8 +26,8 @@ public class exitSetting : MonoBehaviour {
 			
 			// The name check prevents a second button; the clone is renamed so Find matches it.
 			if(GameObject.Find("addCoinButton") == null){
-				GameObject clone4 = (GameObject)Instantiate(addCoinButton,new Vector3(-2.565133f,2.024286f,0),Quaternion.identity);
-				clone4.name = "addCoinButton";
+				GameObject button = (GameObject)Instantiate(addCoinButton,new Vector3(-2.565133f,2.024286f,0),Quaternion.identity);
+				button.name = "addCoinButton";
 			}
 			Destroy(gameObject);
 		}
@@ -40,8 +40,8 @@ public class exitSetting : MonoBehaviour {
 
 
 		if(GameObject.Find("addCoinButton") == null){
-			GameObject clone4 = (GameObject)Instantiate(addCoinButton,new Vector3(-2.565133f,2.024286f,0),Quaternion.identity);
-			clone4.name = "addCoinButton";
+			GameObject button = (GameObject)Instantiate(addCoinButton,new Vector3(-2.565133f,2.024286f,0),Quaternion.identity);
+			button.name = "addCoinButton";
 		}
 
 		Destroy(gameObject);

@@ -17,9 +17,9 @@ public class goldAnTrom : MonoBehaviour {
         // Arrival is judged on x alone, so the piece must start to the left of the target.
         if (transform.position.x >= GameObject.Find("goldDraged").transform.position.x)
         {
-            GameObject obj1 = CreateMoney.createforGold(100, transform.position);
-            obj1.AddComponent(typeof(EmotionalWordScript));
-            obj1.transform.localScale = new Vector3(0.5f, 0.5f, 0);
+            GameObject money = CreateMoney.createforGold(100, transform.position);
+            money.AddComponent(typeof(EmotionalWordScript));
+            money.transform.localScale = new Vector3(0.5f, 0.5f, 0);
             // Each piece adds 100 to both score totals once, then removes itself.
             Score.score += 100;
             Score.scoreNew += 100;

@@ -54,12 +54,12 @@ public class mysteryItem : MonoBehaviour {
 			return;
 		}
 
-		Vector3 q = des - transform.position;
-		q.Normalize ();
+		Vector3 dir = des - transform.position;
+		dir.Normalize ();
 
 		// Moves a fixed step along the unit direction each frame rather than easing toward the
 		// target.
-		transform.position = Vector3.Lerp (transform.position, transform.position + q, 6 * Time.deltaTime);
+		transform.position = Vector3.Lerp (transform.position, transform.position + dir, 6 * Time.deltaTime);
 
         if (transform.localScale.x > 0.45)
         {
