@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 15: the intro, a level's objects, the score and the sound player.</summary>
+/// <summary>The intro, a level's objects, the score and the sound player.</summary>
 public class LevelTests : SceneTest
 {
 	static GameObject Body(string name, float x, string tag = "Untagged")
@@ -15,7 +15,7 @@ public class LevelTests : SceneTest
 	}
 
 	[Fact]
-	public void Job01_Intro_walksStopsDropsAndFadesIntoLevels()
+	public void Intro_walksStopsDropsAndFadesIntoLevels()
 	{
 		GameObject man = Body("manWalk", 7.9f);
 		Animator walking = man.AddComponent<Animator>();
@@ -55,7 +55,7 @@ public class LevelTests : SceneTest
 	[InlineData(6, "lv6")]
 	[InlineData(61, "lv6")]
 	[InlineData(5, "lv5")]
-	public void Job02_LevelSetUp(int level, string prefab)
+	public void LevelSetUp(int level, string prefab)
 	{
 		Score.currentLevel = level;
 		Add<ManagerLevels>("ManagerLevels");
@@ -69,7 +69,7 @@ public class LevelTests : SceneTest
 	}
 
 	[Fact]
-	public void Job03_ShopItems_fillTheSlotsWithPricesThenDropTheSpring()
+	public void ShopItems_fillTheSlotsWithPricesThenDropTheSpring()
 	{
 		Score.currentLevel = 2;
 		Add<InstanceItem>("spawner");
@@ -98,7 +98,7 @@ public class LevelTests : SceneTest
 	}
 
 	[Fact]
-	public void Job04_Bonus_addsToBothScoresThenRisesAndFades()
+	public void Bonus_addsToBothScoresThenRisesAndFades()
 	{
 		GameObject parent = Obj("bonus");
 		UILabel label = Add<UILabel>("label", parent);
@@ -116,7 +116,7 @@ public class LevelTests : SceneTest
 	}
 
 	[Fact]
-	public void Job05_RockBreaksOnTheHook()
+	public void RockBreaksOnTheHook()
 	{
 		Sounds();
 		Collider2D hook = Add<Collider2D>("hook");
@@ -143,7 +143,7 @@ public class LevelTests : SceneTest
 	}
 
 	[Fact]
-	public void Job06_ScoreBar_drawsTheFractionAndGroupedLabels()
+	public void ScoreBar_drawsTheFractionAndGroupedLabels()
 	{
 		Score.score = 45000;
 		Score.scoreTargetEndless = 90000;
@@ -157,7 +157,7 @@ public class LevelTests : SceneTest
 	[InlineData(0, false, true)]
 	[InlineData(1, false, false)]
 	[InlineData(0, true, false)]
-	public void Job06_PayOut_endsTheLevelOnlyWhenNothingIsLeft(int objectsLeft, bool draggingUp, bool ends)
+	public void PayOut_endsTheLevelOnlyWhenNothingIsLeft(int objectsLeft, bool draggingUp, bool ends)
 	{
 		TimeScript clock = Add<TimeScript>("time");
 		ControllerApplication.numberObject = objectsLeft;
@@ -171,7 +171,7 @@ public class LevelTests : SceneTest
 	}
 
 	[Fact]
-	public void Job06_SetScoreEndless_addsToTheSavedTotal()
+	public void SetScoreEndless_addsToTheSavedTotal()
 	{
 		PlayerPrefs.SetInt("ScoreEndless", 1000);
 		Score.setScoreEndless(250);
@@ -187,7 +187,7 @@ public class LevelTests : SceneTest
 	[InlineData(10, 2000, 1.4f)]
 	[InlineData(40, 2000, 1.6f)]
 	[InlineData(86, 2000, 1.6f)]
-	public void Job07_GoldMarker_followsTheScoreOnTheLevelsTrack(int level, int score, float y)
+	public void GoldMarker_followsTheScoreOnTheLevelsTrack(int level, int score, float y)
 	{
 		Score.currentLevel = level;
 		Score.score = score;
@@ -197,7 +197,7 @@ public class LevelTests : SceneTest
 	}
 
 	[Fact]
-	public void Job08_StolenGoldComesBack()
+	public void StolenGoldComesBack()
 	{
 		Obj("goldDraged", null, 2);
 		goldAnTrom piece = Add<goldAnTrom>("piece");
@@ -230,7 +230,7 @@ public class LevelTests : SceneTest
 	}
 
 	[Fact]
-	public void Job09_MysteryBagBecomesABomb()
+	public void MysteryBagBecomesABomb()
 	{
 		Transform bag = Bag(10, 6);
 		Assert.Equal((2.1f, 2.0f, 0.45f), (bag.position.x, bag.position.y, bag.localScale.x));
@@ -240,7 +240,7 @@ public class LevelTests : SceneTest
 	}
 
 	[Fact]
-	public void Job09_MysteryBag_highTrackLaterBombsAndOtherBags()
+	public void MysteryBag_highTrackLaterBombsAndOtherBags()
 	{
 		ItemManager.num = 1;
 		Assert.Equal(2.14f, Bag(40, 6).position.y);
@@ -254,7 +254,7 @@ public class LevelTests : SceneTest
 	}
 
 	[Fact]
-	public void Job10_AngelsEntrance_runsWithoutASoundPlayer()
+	public void AngelsEntrance_runsWithoutASoundPlayer()
 	{
 		angelZoomController zoom = Add<angelZoomController>("angelItemZoom", null, 0, 1.5f);
 		zoom.Normal = new Sprite();
@@ -297,7 +297,7 @@ public class LevelTests : SceneTest
 	}
 
 	[Fact]
-	public void Job11_AngelWandersInItsBandAndTakesTheHeart()
+	public void AngelWandersInItsBandAndTakesTheHeart()
 	{
 		ThienThan angel = Add<ThienThan>("thienthan", null, 0, 2.1f);
 		(float left, float right, float low, float high) = Wander(angel.transform, 1500);
@@ -313,7 +313,7 @@ public class LevelTests : SceneTest
 	}
 
 	[Fact]
-	public void Job12_HeartFollowsTheAngelAndPulses()
+	public void HeartFollowsTheAngelAndPulses()
 	{
 		HeartAngel heart = Add<HeartAngel>("heart");
 		heart.thienthan = Obj("thienthan", null, 2, 2);
@@ -337,7 +337,7 @@ public class LevelTests : SceneTest
 	}
 
 	[Fact]
-	public void Job13_MagnetDevilWanders()
+	public void MagnetDevilWanders()
 	{
 		QuyNamCham devil = Add<QuyNamCham>("magnet", null, 0, -0.5f);
 		Engine.Step();
@@ -350,7 +350,7 @@ public class LevelTests : SceneTest
 	}
 
 	[Fact]
-	public void Job14_Stars()
+	public void Stars()
 	{
 		Star star = Add<Star>("star");
 		Star2 twinkle = Add<Star2>("star2");
@@ -388,7 +388,7 @@ public class LevelTests : SceneTest
 	[Theory]
 	[InlineData(1)]
 	[InlineData(0)]
-	public void Job15_SoundPlayer(int sound)
+	public void SoundPlayer(int sound)
 	{
 		SoundsEffect player = Sounds(sound);
 		AudioSource[] sources = player.GetComponents<AudioSource>();

@@ -3,11 +3,11 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 16 to 32: the chapter screen, the questions, the shop and the menu's panels.</summary>
+/// <summary>The chapter screen, the questions, the shop and the menu's panels.</summary>
 public class MenuTests : SceneTest
 {
 	[Fact]
-	public void Job16_ChapterScreen_storyBySkipOrAfterFiveSeconds()
+	public void ChapterScreen_storyBySkipOrAfterFiveSeconds()
 	{
 		SoundsPrefab();
 		foreach ((int level, string chap) in new[] { (0, "chap1"), (3, "chap2"), (30, "chap3"), (60, "chap4") })
@@ -44,7 +44,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void Job17_GoToMenuQuestion()
+	public void GoToMenuQuestion()
 	{
 		GameObject magnet = Obj("magnet");
 		Add<TimeScript>("time");
@@ -69,7 +69,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void Job17_GoToMenu_fromTheShopOrOutOfTimeKeepsTheLevel()
+	public void GoToMenu_fromTheShopOrOutOfTimeKeepsTheLevel()
 	{
 		Application.LoadLevel("Shop");
 		Score.currentLevel = 7;
@@ -86,7 +86,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void Job18_TryAgainQuestion()
+	public void TryAgainQuestion()
 	{
 		PlayerPrefs.SetInt("Level", 9);
 		PlayerPrefs.SetInt("Score", 500);
@@ -109,7 +109,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void Job19_RestartFromZero()
+	public void RestartFromZero()
 	{
 		Score.score = Score.scoreNew = 300;
 		Score.currentLevel = ItemManager.num = 4;
@@ -132,7 +132,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void Job20_ShopPlayButton()
+	public void ShopPlayButton()
 	{
 		Sounds();
 		Score.score = 800;
@@ -148,7 +148,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void Job21_HandbookClose_onlyOnReleaseOverTheButton()
+	public void HandbookClose_onlyOnReleaseOverTheButton()
 	{
 		shopScript.handbook = true;
 		GameObject panel = Obj("handbook");
@@ -201,7 +201,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void Job22_AchievementsPanel()
+	public void AchievementsPanel()
 	{
 		Application.LoadLevel("Menu");
 		GameObject panel = Achievements();
@@ -220,7 +220,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void Job22_AchievementsClose_coinButtonOnlyInMenuButEscapeAlways()
+	public void AchievementsClose_coinButtonOnlyInMenuButEscapeAlways()
 	{
 		Application.LoadLevel("Shop");
 		GameObject panel = Achievements();
@@ -251,7 +251,7 @@ public class MenuTests : SceneTest
 	[InlineData("gold claw", 60, 5, 14)]
 	[InlineData("sapphire claw", 80, 6, 17)]
 	[InlineData("diamond claw", 100, 7, 20)]
-	public void Job23_Rewards_claimedOnceFromTheirLevel(string reward, int level, int n, int diamonds)
+	public void Rewards_claimedOnceFromTheirLevel(string reward, int level, int n, int diamonds)
 	{
 		GameObject bg = Obj("bgDisable");
 		PlayerPrefs.SetInt("LevelHighest", level - 1);
@@ -271,7 +271,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void Job24_DiamondCount()
+	public void DiamondCount()
 	{
 		PlayerPrefs.SetInt("KimCuong", 7);
 		UILabel label = Add<UILabel>("KimCuong");
@@ -285,7 +285,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void Job25_CoinPanel()
+	public void CoinPanel()
 	{
 		coin rising = Add<coin>("coin", null, 0, -3);
 		Engine.Run(0.1f);
@@ -312,7 +312,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void Job26_InfoPanel()
+	public void InfoPanel()
 	{
 		GameObject kimCuong = Obj("KimCuong"), diamond = Obj("diamond");
 		foreach (bool escape in new[] { false, true })
@@ -333,7 +333,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void Job27_HelpPanel()
+	public void HelpPanel()
 	{
 		foreach (bool escape in new[] { false, true })
 		{
@@ -350,7 +350,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void Job28_SettingsFrame()
+	public void SettingsFrame()
 	{
 		foreach (bool escape in new[] { false, true })
 		{
@@ -371,7 +371,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void Job29_Language()
+	public void Language_togglesSavesAndSwapsSprites()
 	{
 		Add<khungLang>("khung-setting");
 		Language language = Add<Language>("language");
@@ -389,7 +389,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void Job30_MenuClimbers()
+	public void MenuClimbers()
 	{
 		Add<moveMinerMenu>("miner", null, 0, -3);
 		Obj("dauthang", null, 0, -0.1f);
@@ -409,7 +409,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void Job31_SaveTheHighScore()
+	public void SaveTheHighScore()
 	{
 		SaveHighScore save = Add<SaveHighScore>("SaveHighScore");
 		UIInput.current = Add<UIInput>("input");
@@ -420,7 +420,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void Job32_HoverSprites_everyButtonSwapsAndAchievementClickDoesNothing()
+	public void HoverSprites_everyButtonSwapsAndAchievementClickDoesNothing()
 	{
 		foreach (Type type in new[] { typeof(newAchievement), typeof(BackMenu), typeof(CloseAchievement), typeof(CloseHandBook),
 			typeof(NoTryAgainQ), typeof(RestartToMenu), typeof(ShopPlayToGame), typeof(YesTryAgainQ) })

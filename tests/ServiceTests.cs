@@ -3,11 +3,11 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 33 to 36: the ads, the log viewer and the two-key dictionary.</summary>
+/// <summary>The ads, the log viewer and the two-key dictionary.</summary>
 public class ServiceTests : SceneTest
 {
 	[Fact]
-	public void Job33_AdsBetweenScreens()
+	public void AdsBetweenScreens()
 	{
 		PribevoAdsShower.AdShowCounter = PribevoAdsShower.RateShowCounter = 0;
 		Add<PribevoEngine>("PribevoEngine");
@@ -27,7 +27,7 @@ public class ServiceTests : SceneTest
 	}
 
 	[Fact]
-	public void Job34_AdsDemoButtons()
+	public void AdsDemoButtons()
 	{
 		PribevoEngine engine = Add<PribevoEngine>("PribevoEngine");
 		PribevoEngineExample demo = Add<PribevoEngineExample>("demo");
@@ -55,7 +55,7 @@ public class ServiceTests : SceneTest
 	}
 
 	[Fact]
-	public void Job35_LogViewer_drawsTheLogLines()
+	public void LogViewer_drawsTheLogLines()
 	{
 		GameObject viewer = Obj("Reporter");
 		viewer.AddComponent<Reporter>();
@@ -67,7 +67,7 @@ public class ServiceTests : SceneTest
 	}
 
 	[Fact]
-	public void Job36_TwoKeyDictionary()
+	public void TwoKeyDictionary()
 	{
 		MultiKeyDictionary<string, int, string> names = new MultiKeyDictionary<string, int, string>();
 		names["a"][1] = "x";
