@@ -83,7 +83,7 @@ namespace UnityEngine
             drawn.Clear();
             foreach (MonoBehaviour b in Running())
             {
-                GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(1, 1, 1));
+                GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, Vector3.one);
                 GUI.color = Color.white;
                 Call(b, "OnGUI");
             }

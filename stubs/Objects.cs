@@ -167,7 +167,7 @@ namespace UnityEngine
         Vector3 worldPosition;
         Transform parentTransform;
         public Quaternion rotation = Quaternion.identity;
-        public Vector3 localScale = new Vector3(1, 1, 1);
+        public Vector3 localScale = Vector3.one;
 
         public Vector3 position
         {
